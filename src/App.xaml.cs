@@ -14,6 +14,9 @@ namespace OA.SL.RIA.StoredProc
             this.Exit += this.Application_Exit;
             this.UnhandledException += this.Application_UnhandledException;
 
+            // The application's WebContext, registered as RIA Services applications do, is WebContext.Current.
+            this.ApplicationLifetimeObjects.Add(new WebContext());
+
             InitializeComponent();
         }
 
