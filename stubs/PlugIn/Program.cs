@@ -31,7 +31,7 @@ new Thread(() =>
 string shown = null;
 dispatcher.Run(() =>
 {
-    var window = Show(Application.Current?.RootVisual);
+    var window = Show(Application.Current.RootVisual);
     if (window != shown)
     {
         Console.WriteLine(shown = window);

@@ -130,10 +130,6 @@ namespace System.ServiceModel.DomainServices.Client
 
         public Exception Error { get; private set; }
 
-        public bool HasError => Error != null;
-
-        public bool IsComplete { get; private set; }
-
         public object UserState { get; internal set; }
 
         public void MarkErrorAsHandled() => errorHandled = true;
@@ -149,7 +145,6 @@ namespace System.ServiceModel.DomainServices.Client
             {
                 onResult(call.Result);
             }
-            IsComplete = true;
             Completed?.Invoke(this, EventArgs.Empty);
             callback?.Invoke(this);
             if (Error != null && !errorHandled)

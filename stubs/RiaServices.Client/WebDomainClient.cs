@@ -21,9 +21,15 @@ namespace System.ServiceModel.DomainServices.Client
     public sealed class WebDomainClient<TContract> : DomainClient where TContract : class
     {
         /// <summary>The AppContext setting that holds the page address, given by the host of the application.</summary>
-        public const string PageAddressSetting = "PageAddress";
+        const string PageAddressSetting = "PageAddress";
 
         static readonly HttpClient Http = new HttpClient();
+
+        /// <summary>The entity types of the contract's queries, which a change set carries.</summary>
+        static readonly Type[] KnownTypes = typeof(TContract).GetMethods().Select(m => m.ReturnType)
+            .Where(t => t.IsGenericType && t.GetGenericTypeDefinition() == typeof(QueryResult<>))
+            .Select(t => t.GetGenericArguments()[0]).Distinct().ToArray();
+
         readonly Uri serviceUri;
 
         public WebDomainClient(Uri serviceUri)
@@ -39,15 +45,12 @@ namespace System.ServiceModel.DomainServices.Client
         protected internal override async Task<object> Invoke(string operationName, object parameter)
         {
             var contract = typeof(TContract);
-            var knownTypes = contract.GetMethods().Select(m => m.ReturnType)
-                .Where(t => t.IsGenericType && t.GetGenericTypeDefinition() == typeof(QueryResult<>))
-                .Select(t => t.GetGenericArguments()[0]).Distinct().ToArray();
             var method = contract.GetMethod("Begin" + operationName).IsDefined(typeof(WebGetAttribute)) ? HttpMethod.Get : HttpMethod.Post;
             var request = new HttpRequestMessage(method, ServiceUri + "/" + operationName);
             if (parameter != null)
             {
                 var body = new MemoryStream();
-                new DataContractSerializer(parameter.GetType(), knownTypes).WriteObject(body, parameter);
+                new DataContractSerializer(parameter.GetType(), KnownTypes).WriteObject(body, parameter);
                 request.Content = new ByteArrayContent(body.ToArray());
             }
             using var response = await Http.SendAsync(request);
@@ -57,7 +60,7 @@ namespace System.ServiceModel.DomainServices.Client
                 var fault = (DomainServiceFault)new DataContractSerializer(typeof(DomainServiceFault)).ReadObject(answer);
                 throw new DomainOperationException(fault.ErrorMessage);
             }
-            return new DataContractSerializer(contract.GetMethod("End" + operationName).ReturnType, knownTypes).ReadObject(answer);
+            return new DataContractSerializer(contract.GetMethod("End" + operationName).ReturnType, KnownTypes).ReadObject(answer);
         }
     }
 

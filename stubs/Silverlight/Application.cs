@@ -145,7 +145,7 @@ namespace System.Windows.Threading
                 {
                     action();
                 }
-                catch (Exception exception) when (Application.Current != null && Application.Current.OnUnhandledException(exception))
+                catch (Exception exception) when (Application.Current.OnUnhandledException(exception))
                 {
                 }
                 if (queue.Count == 0)
