@@ -37,6 +37,9 @@ namespace OA.SL.RIA.StoredProc
                                    // Runs only once the call completes. Make "Audi" and Model "A4"
                                    // give "Audi A4". A null Make gives " A4", because
                                    // concatenation treats null as empty.
+                                   // A failed call has no Value: its Error is left to the operation,
+                                   // which raises it as unhandled.
+                                   if (carMakeModel.Error != null) return;
                                    var cma = carMakeModel.Value.Select(c => c.Make + " " + c.Model);
                                    ListCarMakeModel.ItemsSource = cma;
                                };

@@ -68,6 +68,10 @@ namespace OA.SL.RIA.StoredProc.Tests
             using var plugIn = PlugIn($"http://127.0.0.1:{FreePort()}/");
 
             ReadUntil(plugIn.StandardError, "throw new Error(\"Unhandled Error in Silverlight Application Connection refused");
+            // Both calls of a click on Load fail as well, each reported with its own error.
+            plugIn.StandardInput.WriteLine("Load");
+            ReadUntil(plugIn.StandardError, "Unhandled Error in Silverlight Application Connection refused");
+            ReadUntil(plugIn.StandardError, "Unhandled Error in Silverlight Application Connection refused");
             End(plugIn);
         }
 
